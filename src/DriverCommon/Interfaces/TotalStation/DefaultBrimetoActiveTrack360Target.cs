@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using Brimeto.Ssi.Interfaces.TotalStation.Targets;
+
+namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
+{
+   public class DefaultBrimetoActiveTrack360Target : DefaultPrismIdTarget, IBrimetoActiveTrack360Target
+   {
+      public DefaultBrimetoActiveTrack360Target(IEnumerable<WorkingMode> supportedWorkingModes,
+                                                WorkingMode initialWorkingMode,
+                                                IEnumerable<int> supportedTargetIds, int initialTargetId) :
+                                                                                                            base(
+                                                                                                                 supportedWorkingModes,
+                                                                                                                 initialWorkingMode,
+                                                                                                                 supportedTargetIds
+                                                                                                                 ,
+                                                                                                                 initialTargetId,
+                                                                                                                 TargetType.
+                                                                                                                    BrimetoActiveTrack360Target
+                                                                                                                ) {}
+   }
+}
