@@ -26,6 +26,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.TargetAiming
       /// </summary>
       /// <param name="lostTargetFollowTime">Lost target follow time in sec.</param>
       public TargetAimingParameterLostTargetFollowTime(double lostTargetFollowTime)
+         : this(lostTargetFollowTime, lostTargetFollowTime)
       {
          this.LostTargetFollowTime = lostTargetFollowTime;
       }
