@@ -119,9 +119,11 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation
         /// <returns>An IAsyncResult that represents the asynchronous start.</returns>
         public sealed override IAsyncResult BeginStartStreamingIdleAngles(AsyncCallback asyncCallback, object state)
         {
-            if (_lastOperation != null)
+            ManualResetEvent lastOperation = _lastOperation;
+            if (lastOperation != null)
             {
-                _lastOperation.Close();
+                lastOperation.WaitOne();
+                lastOperation.Close();
             }
 
             _lastOperation = new ManualResetEvent(false);
@@ -152,13 +154,15 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation
                 _lastOperation = new ManualResetEvent(false);
             }
 
+            ManualResetEvent lastOperation = _lastOperation;
+            lastOperation.Reset();
             try
             {
                 StartStreamingIdleAnglesSynchronized();
             }
             finally
             {
-                _lastOperation.Set();
+                lastOperation.Set();
             }
         }
 
@@ -171,12 +175,13 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation
         /// </remarks>
         public sealed override void StopStreamingIdleAngles()
         {
-            if (_lastOperation != null)
+            ManualResetEvent lastOperation = _lastOperation;
+            if (lastOperation != null)
             {
-                _lastOperation.WaitOne();
-                _lastOperation.Close();
+                lastOperation.WaitOne();
+                lastOperation.Close();
 
-                _lastOperation = null;
+                Interlocked.CompareExchange(ref _lastOperation, null, lastOperation);
             }
 
             StopStreamingIdleAnglesSynchronized();

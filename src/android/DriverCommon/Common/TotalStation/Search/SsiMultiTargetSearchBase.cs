@@ -56,9 +56,11 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search
         }
         void OnSearchStateChanged(object sender, SearchStateChangedEventArgs e)
         {
-            if (this.SearchStateChanged != null)
+            EventHandler<SearchStateChangedEventArgs> handler = this.SearchStateChanged;
+
+            if (handler != null)
             {
-                this.SearchStateChanged(sender, e);
+                handler(sender, e);
             }
         }
         #endregion
