@@ -75,12 +75,12 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Search
         /// <summary>
         /// Raises the SearchStateChanged event
         /// </summary>
-        /// <param name="x"></param>
-        /// <param name="y"></param>
-        private void OnSearchStateChanged(object x, SearchStateChangedEventArgs y)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnSearchStateChanged(object sender, SearchStateChangedEventArgs e)
         {
             var temp = _searchStateChanged;
-            if (temp != null) temp(x, y);
+            if (temp != null) temp(sender, e);
         }
 
         #endregion

@@ -38,7 +38,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
                                            double targetSize,
                                            IEnumerable<Prism360DegreeTargetLockMode> supportedPrism360DegreeLockModes,
                                            Prism360DegreeTargetLockMode initialTargetLockMode)
-            : base(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.Prism360Degree)//19
+            : base(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.Prism360Degree)
         {
             this._supportedPrism360DegreeLockModes = supportedPrism360DegreeLockModes;
             TargetLockMode = initialTargetLockMode;
@@ -60,7 +60,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
             }
             set
             {
-                if (this.ListSupportedTargetLockModes().ToList().Contains(value) == false)
+                if (this.ListSupportedTargetLockModes().Contains(value) == false)
                 {
                     throw new ArgumentException("Value is not in list of supported check target ID modes.", "value");
                 }

@@ -32,7 +32,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
                                     WorkingMode initialWorkingMode,
                                     IEnumerable<int> supportedTargetIds,
                                     int initialTargetId)
-            : this(supportedWorkingModes, initialWorkingMode, supportedTargetIds, initialTargetId, TargetType.PrismId)//4
+            : this(supportedWorkingModes, initialWorkingMode, supportedTargetIds, initialTargetId, TargetType.PrismId)
         {
         }
 

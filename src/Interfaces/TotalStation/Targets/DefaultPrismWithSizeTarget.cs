@@ -30,7 +30,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
         public DefaultPrismWithSizeTarget(IEnumerable<WorkingMode> supportedWorkingModes,
                                           WorkingMode initialWorkingMode,
                                           double targetSize)
-            : this(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.PrismWithTargetSize)//16
+            : this(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.PrismWithTargetSize)
         {
         }
 

@@ -26,7 +26,7 @@ namespace Brimeto.Ssi.DriverCommon.Interfaces.TotalStation.Targets
         public DefaultReflectiveFoilStickerTarget(IEnumerable<WorkingMode> supportedWorkingModes,
                                                   WorkingMode initialWorkingMode,
                                                   double targetSize)
-            : base(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.ReflectiveFoilSticker)//17
+            : base(supportedWorkingModes, initialWorkingMode, targetSize, TargetType.ReflectiveFoilSticker)
         {
 
         }
