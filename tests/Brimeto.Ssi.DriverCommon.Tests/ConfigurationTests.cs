@@ -9,11 +9,11 @@ using Xunit;
 namespace Brimeto.Ssi.DriverCommon.Tests
 {
     /// <summary>
-    /// J7 radio configuration and J8 target aiming.
+    /// Radio configuration and target aiming.
     /// </summary>
     public class ConfigurationTests
     {
-        #region J7 Radio configuration
+        #region Radio configuration
 
         [Fact]
         public void RadioConfigurationIsSetAndReadThroughBeginEnd()
@@ -50,7 +50,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
 
         #endregion
 
-        #region J8 Target aiming
+        #region Target aiming
 
         [Fact]
         public void TargetAimingParameterIsSetAndReadThroughBeginEnd()

@@ -7,7 +7,7 @@ using Xunit;
 namespace Brimeto.Ssi.DriverCommon.Tests
 {
     /// <summary>
-    /// J9 idle angles through the synchronized base.
+    /// Idle angles through the synchronized base.
     /// </summary>
     public class IdleAnglesTests
     {

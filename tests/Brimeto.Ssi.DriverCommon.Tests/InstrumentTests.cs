@@ -13,11 +13,11 @@ using Xunit;
 namespace Brimeto.Ssi.DriverCommon.Tests
 {
     /// <summary>
-    /// J10 instrument controls, J11 correction values and J12 calibration, service and accuracy values.
+    /// Instrument controls, correction values and calibration, service and accuracy values.
     /// </summary>
     public class InstrumentTests
     {
-        #region J10 Instrument controls
+        #region Instrument controls
 
         [Fact]
         public void InstrumentControlsRunThroughBeginEnd()
@@ -66,7 +66,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
 
         #endregion
 
-        #region J11 Correction values
+        #region Correction values
 
         [Fact]
         public void GetErrorReturnsTheDriversErrorOfEachType()
@@ -91,7 +91,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
 
         #endregion
 
-        #region J12 Calibration, service and accuracy values
+        #region Calibration, service and accuracy values
 
         [Fact]
         public void ValuesReportTheirTypeAndValues()

@@ -8,7 +8,7 @@ using Xunit;
 namespace Brimeto.Ssi.DriverCommon.Tests
 {
     /// <summary>
-    /// J6 measurement, its parameters and its observations.
+    /// Measurement, its parameters and its observations.
     /// </summary>
     public class MeasurementTests
     {

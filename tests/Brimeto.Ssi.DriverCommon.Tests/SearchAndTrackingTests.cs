@@ -11,11 +11,11 @@ using Xunit;
 namespace Brimeto.Ssi.DriverCommon.Tests
 {
     /// <summary>
-    /// J3 tracking, J4 search and J5 multi-target search.
+    /// Tracking, search and multi-target search.
     /// </summary>
     public class SearchAndTrackingTests
     {
-        #region J3 Tracking
+        #region Tracking
 
         [Fact]
         public void TrackingStartsAndStopsThroughBeginEndAndReportsEachState()
@@ -60,7 +60,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
 
         #endregion
 
-        #region J4 Search
+        #region Search
 
         [Fact]
         public void SearchRunsTheDriverAndReportsStateAndObservations()
@@ -118,7 +118,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
 
         #endregion
 
-        #region J5 Multi-target search
+        #region Multi-target search
 
         [Fact]
         public void MultiTargetSearchRunsOverSeveralParametersAndReportsStateProgressAndObservations()

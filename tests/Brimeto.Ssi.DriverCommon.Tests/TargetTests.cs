@@ -9,14 +9,14 @@ using Xunit;
 namespace Brimeto.Ssi.DriverCommon.Tests
 {
     /// <summary>
-    /// J1 target representations and J2 target selection, with the Begin/End behaviour they rest on.
+    /// Target representations and target selection, with the Begin/End behaviour they rest on.
     /// </summary>
     public class TargetTests
     {
         private static readonly WorkingMode[] Modes = { WorkingMode.Standard };
         private const WorkingMode Standard = WorkingMode.Standard;
 
-        #region J1 Target representations
+        #region Target representations
 
         [Fact]
         public void DefaultTargetsReportTheirTargetType()
@@ -115,7 +115,7 @@ namespace Brimeto.Ssi.DriverCommon.Tests
 
         #endregion
 
-        #region J2 Target selection
+        #region Target selection
 
         [Fact]
         public void SetTargetReachesTheDriverAndRaisesTargetChanged()
